@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+
+public class ChangeScene : MonoBehaviour {
+    
+    void Awake () {}
+    
+    void Start () {
+    }
+    
+    void Update () {}
+
+    public void startScene(string num)
+    {
+        if ("1".Equals(num))
+        {
+            Application.LoadLevel("test2D");
+        }
+        else
+        {
+            Application.LoadLevel("test2D_1");
+        }
+    }
+}
