@@ -14,6 +14,7 @@ public class ChangeScene : MonoBehaviour {
 
     public void startScene(string num)
     {
+        Time.timeScale = 1;
         if ("1".Equals(num))
         {
             Application.LoadLevel("test2D");

@@ -44,6 +44,9 @@ public class Tests
         Assert.Equal(0, Time.timeScale);
         host.Press(host.right, 1);
         Assert.Equal(2, host.ball.transform.position.x, 3);
+        host.menu.GetComponent<ChangeScene>().startScene("2");
+        host.Press(host.right, 1);
+        Assert.Equal(4, host.ball.transform.position.x, 3);
     }
 
     [Fact]
